@@ -200,13 +200,12 @@ public class LocalNotificationManager : MonoBehaviour
 		// Steps from today's midnight to the nearest Wednesday, today included, so it advances at
 		// most six days.
 		for( ; fireDate.DayOfWeek != System.DayOfWeek.Wednesday; fireDate = fireDate.AddDays(1) ){}
+		fireDate = fireDate.AddHours(10);
 		
-		// The comparison is made before the 10 hours are added, so when today is Wednesday the
-		// reminder goes to next Wednesday even before 10:00.
+		// From Wednesday 10:00 onwards, the reminder moves to the following Wednesday.
 		if(System.DateTime.Compare(System.DateTime.Now, fireDate) >= 0)
 			fireDate = fireDate.AddDays(7);
 		
-		fireDate = fireDate.AddHours(10);
 		int year = fireDate.Year;
 		int month = fireDate.Month;
 		int day = fireDate.Day;
