@@ -48,7 +48,7 @@ public class LocalNotificationManager : MonoBehaviour
 			+ "-" + year.ToString().Substring( 2 );
 		
 		// The id follows the free chest count rather than a fixed value like the other reminders.
-		int id = (int)GameDataManager.GetGameData(GameDataManager.GameDataID.FreeChestGetCount);
+		int id = GameDataManager.GetGameData(GameDataManager.GameDataID.FreeChestGetCount);
 		
 		string title = LocalizationManager.GetSharedInstance().GetLocalizedString( "TITLE" );
 		string message = LocalizationManager.GetSharedInstance().GetLocalizedString( "PUSH_FREECHEST" );
