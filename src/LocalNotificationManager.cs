@@ -87,7 +87,7 @@ public class LocalNotificationManager : MonoBehaviour
 		System.DateTime fireDate;
 		// DayOfWeek counts Sunday as 0 and Saturday as 6, so this is noon on this week's Saturday.
 		// On a Thursday (4) it adds 2 days.
-		fireDate = System.DateTime.Today.AddDays(6-(int)System.DateTime.Today.DayOfWeek).AddHours(12);
+		fireDate = System.DateTime.Today.AddDays((int)System.DayOfWeek.Saturday-(int)System.DateTime.Today.DayOfWeek).AddHours(12);
 		
 		// From Saturday noon onwards, the reminder moves to the following Saturday.
 		if( System.DateTime.Compare( System.DateTime.Now, fireDate ) >= 0)
